@@ -1,0 +1,9 @@
+namespace MELDADEX.AR.AddIn
+{
+    /// <summary>
+    /// Contact of a partner.
+    /// </summary>
+    public interface IContact
+    {
+    }
+}
