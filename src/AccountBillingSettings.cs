@@ -63,7 +63,7 @@ namespace MELDADEX.AR.BO
             // Without next, the result is always in the month before the given date.
             if (next)
             {
-                if (closing < date) closing = closing.AddMonths(1); //pokud SbD < aktualni datum, preskoc na dalsi MbD
+                if (closing < date.Date) closing = closing.AddMonths(1); //pokud SbD < aktualni datum, preskoc na dalsi MbD
             }
             return closing;
 

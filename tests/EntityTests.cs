@@ -83,6 +83,7 @@ namespace MELDADEX.AR.BO.Tests
             Assert.Equal(20, settings.ClosingDayOfMonth);
             Assert.Equal(new DateTime(2026, 4, 20), settings.CalcClosingDate(new DateTime(2026, 3, 25), true));
             Assert.Equal(new DateTime(2026, 2, 20), settings.CalcClosingDate(new DateTime(2026, 3, 25), false));
+            Assert.Equal(new DateTime(2026, 3, 20), settings.CalcClosingDate(new DateTime(2026, 3, 20, 14, 30, 0), true));
         }
 
         [Fact]
