@@ -6,14 +6,12 @@ using MELDADEX.APP.Common;
 namespace MELDADEX.AR.BO
 {
     /// <summary>
-    /// Identifies this entity by its key; Load reads the stored application data record under the
-    /// same key.
-    /// </summary>
-    [Number(KEY)]
-    /// <summary>
     /// Account related settings.
     /// </summary>
     /// <seealso cref="MELDADEX.APP.BO.bdoBase" />
+    // Identifies this entity by its key; Load reads the stored application data record under the
+    // same key.
+    [Number(KEY)]
     public class AccountSettings : bdoBase
     {
         public const int KEY = 101100001;
