@@ -54,8 +54,7 @@ namespace MELDADEX.AR.BO
             var query = Context.Proxy.Select<recSysAppData>(Context, typeof(aoSysAppData), null, null, ParamEncoder.EncodeKey(KEY), null);
             foreach(var data in query)
             {
-                var dat = new rrCustomFieldDat(data.Text, data.Data, data.Style);
-                _list.Add(dat);
+                _list.Add(new rrCustomFieldDat(data.Text, data.Data, data.Style));
             }
         }
 
