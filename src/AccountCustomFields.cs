@@ -67,7 +67,7 @@ namespace MELDADEX.AR.BO
         {
             // The caption key is the prefix plus the number, so 3 gives "CustomText3". The number
             // is not range-checked here.
-            return _config.GetCaption(string.Concat("CustomText", number.ToString()));
+            return _config.GetCaption("CustomText" + number);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace MELDADEX.AR.BO
         /// <returns></returns>
         public string CustomNumber(int number)
         {
-            return _config.GetCaption(string.Concat("CustomNumber", number.ToString()));
+            return _config.GetCaption("CustomNumber" + number);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace MELDADEX.AR.BO
         /// <returns></returns>
         public string CustomDate(int number)
         {
-            return _config.GetCaption(string.Concat("CustomDate", number.ToString()));
+            return _config.GetCaption("CustomDate" + number);
         }
     }
 }
