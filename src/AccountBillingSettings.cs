@@ -101,9 +101,9 @@ namespace MELDADEX.AR.BO
             if (nums == null || nums.Length <= 0) return;
             // A non-numeric first field, or a value outside 0..31, leaves the current value
             // unchanged.
-            if (!int.TryParse(nums[0], out int data)) return;
-            if (data < 0 || data > 31) return;
-            ClosingDayOfMonth = data;
+            if (!int.TryParse(nums[0], out int day)) return;
+            if (day < 0 || day > 31) return;
+            ClosingDayOfMonth = day;
         }
         /// <summary>
         /// Encodes this instance.
